@@ -1,0 +1,3 @@
+namespace Lordaren.Belterex.DTOs;
+
+public sealed record CheptelResponse(string Pays, string Numero, string Nom);

@@ -1,0 +1,3 @@
+namespace Lordaren.Belterex.Entities;
+
+public sealed record Cheptel(string Pays, string Numero, string Nom);

@@ -1,0 +1,3 @@
+namespace Lordaren.Belterex.StrongIds;
+
+public sealed record TiersCheptelId(string Pays, string Numero);
